@@ -1,7 +1,5 @@
-using EntityStates.SurvivorPod;
 using EntityStates;
 using RoR2;
-using RoR2.UI;
 using UnityEngine;
 using EntityStates.Croco;
 using BepInEx;
