@@ -49,8 +49,8 @@ namespace AcridM1Change
                     {
                         // Requires both the marker flag and the attacker's name token, so Nullify
                         // damage from other bodies is left unchanged.
-                        bool ElitePoisonHit = damageInfo.damageType.HasFlag(DamageType.Nullify) && attackerbody.baseNameToken == "CROCO_BODY_NAME";
-                            if (ElitePoisonHit)
+                        bool acridM1Hit = damageInfo.damageType.HasFlag(DamageType.Nullify) && attackerbody.baseNameToken == "CROCO_BODY_NAME";
+                            if (acridM1Hit)
                             {
                                 // Clearing the marker before orig runs means the Nullify effect is
                                 // never applied by this attack.
@@ -73,12 +73,12 @@ namespace AcridM1Change
                 orig(self);
                 if (self.HasBuff(shred)) //once they have the buff, they lose 6 armor per stack
                 {
-                    var itemCount = self.GetBuffCount(shred);
+                    var buffCount = self.GetBuffCount(shred);
 
                     // Runs after orig so the reduction lands on the freshly computed armor; each
                     // stack subtracts 6, e.g. 3 stacks lower armor by 18, and armor can go
                     // negative.
-                    self.SetPropertyValue("armor", self.armor - (6f * itemCount));
+                    self.SetPropertyValue("armor", self.armor - (6f * buffCount));
 
                 }
             };
